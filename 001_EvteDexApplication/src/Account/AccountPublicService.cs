@@ -1,0 +1,148 @@
+using Microsoft.AspNetCore.Identity;
+using Microsoft.EntityFrameworkCore;
+using EvteDex.Application.Account.Dtos;
+using EvteDex.Core.Helper;
+using EvteDex.ViewModels.Account;
+using EvteDex.Migrations;
+using EvteDex.Migrations.Entities;
+
+namespace EvteDex.Application.Account
+{
+    public partial class AccountPublicService :  IAccountPublicService
+    {
+        private readonly EvteDexDataContext _context;
+        private readonly UserManager<AppUser> _userManager;
+        private readonly RoleManager<AppRole> _roleManager;
+
+        public AccountPublicService(EvteDexDataContext context
+            , UserManager<AppUser> userManager,
+
+            RoleManager<AppRole> roleManager)
+        {
+            _context = context;
+            _userManager = userManager;
+            _roleManager = roleManager;
+        }        
+
+        public async Task<AppUser> Create(UserRegisterRequest userRequest)
+        {
+            var user = new AppUser()
+            {
+                Id = Guid.NewGuid(),
+                UserName = userRequest.UserName,
+                Email = userRequest.Email,
+                FullName = userRequest.FullName,
+                PhoneNumber = userRequest.PhoneNumber,
+                DateCreated = DateTime.Now,
+                DateModified = DateTime.Now,
+                DateLastActivity = DateTime.Now,
+                Status = 1,
+                IsAdmin = false,
+                IsLeader = false,
+                IsManager = false,
+                IsStaff = false
+            };
+            var result = await _userManager.CreateAsync(user, userRequest.Password);
+            if (result.Succeeded)
+            {
+                _userManager.AddToRoleAsync(user, userRequest.Role).Wait();
+                return user;
+            }
+            return null;
+        }
+
+        public async Task<AppUser> Edit(AppUser userRequest, string roleName)
+        {
+            var user = await GetUserById(userRequest.Id);
+            if (user is not null)
+            {
+                user.Email = userRequest.Email;
+                user.FullName = userRequest.FullName;
+                user.PhoneNumber = userRequest.PhoneNumber;
+                user.DateModified = DateTime.Now;
+                user.Status = userRequest.Status;
+                _context.AppUsers.Update(user);
+                await _context.SaveChangesAsync();
+                var loadRoles = await _userManager.GetRolesAsync(user);
+                await RemoveRolesByUserAsync(user);
+                _userManager.AddToRoleAsync(user, roleName).Wait();
+                return user;
+            }
+            return null;
+        }
+
+        public async Task<List<UserRolesViewModel>> GetAll()
+        {
+            var listAll = await _userManager.Users.ToListAsync();
+            var userRolesViewModel = new List<UserRolesViewModel>();
+            foreach (var user in listAll)
+            {
+                var roles = await _userManager.GetRolesAsync(user);
+                var thisViewModel = new UserRolesViewModel();
+                thisViewModel.UserId = user.Id;
+                thisViewModel.Email = user.Email;
+                thisViewModel.FullName = user.FullName;
+                thisViewModel.UserName = user.UserName;
+                thisViewModel.Roles = await GetStringUserRoles(user);
+                userRolesViewModel.Add(thisViewModel);
+            }
+            return userRolesViewModel;
+        }
+
+        public async Task<List<AppUser>> GetAllManager()
+        {
+            var listAll = await _context.AppUsers.Where(x => x.IsManager == true).ToListAsync();
+            return listAll;
+        }
+
+        public async Task<List<AppRole>> GetAllRoles()
+        {
+            var loadAll = await _context.AppRoles
+                .Where(x => !x.Name.Contains("Admin"))
+                .OrderByDescending(x => x.CreatedDate).ToListAsync();
+            return loadAll;
+        }
+
+        public async Task<AppRole> GetRoleById(Guid idRole)
+        {
+            var loadAll = await _context.AppRoles
+                .FirstOrDefaultAsync(x => x.Id == idRole);
+            return loadAll;
+        }
+
+        public async Task<AppUser> GetUserById(Guid idUser)
+        {
+            return await _context.AppUsers.FirstOrDefaultAsync(x => x.Id == idUser);
+        }
+
+        public async Task<AppUser> GetUserByUserName(string userName)
+        {
+            return await _context.AppUsers.FirstOrDefaultAsync(x => x.UserName == userName);
+        }
+
+        public async Task<string> GetStringUserRoles(AppUser user)
+        {
+            var roles = await _userManager.GetRolesAsync(user);
+            var sRoles = string.Join(";", roles);
+            return sRoles;
+        }
+
+        public async Task<int> RemoveRolesByUserAsync(AppUser user)
+        {
+            var roles = _context.AppUserRoles.Where(x => x.UserId == user.Id);
+            if (roles.Any())
+            {
+                _context.AppUserRoles.RemoveRange(roles);
+                await _context.SaveChangesAsync();
+            }
+            return 1;
+        }
+
+        public async Task<string> GetUserRoles(AppUser user)
+        {
+            var roles = await _userManager.GetRolesAsync(user);
+            var sRoles = string.Join(";", roles);
+            return sRoles;
+        }
+    }
+}

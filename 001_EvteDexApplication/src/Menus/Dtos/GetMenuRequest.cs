@@ -1,0 +1,6 @@
+namespace EvteDex.Application.Menus.Dtos
+{
+    public class GetMenuRequest
+    {
+    }
+}

@@ -1,0 +1,80 @@
+using Microsoft.EntityFrameworkCore;
+using EvteDex.Application.Menus.Dtos;
+using EvteDex.Core.Helper;
+using EvteDex.ViewModels.Menu;
+using EvteDex.Migrations;
+using EvteDex.Migrations.Entities;
+
+namespace EvteDex.Application.Menus
+{
+    public partial class MenuService : IMenuService
+    {
+        private readonly EvteDexDataContext _dbContext;
+        public MenuService(EvteDexDataContext dbContext)
+        {
+            _dbContext = dbContext;
+        }
+        public async Task<int> Delete(int id)
+        {
+            var deleteItem = GetById(id);
+            _dbContext.Menus.Remove(deleteItem);
+            return await _dbContext.SaveChangesAsync();
+        }
+
+        public async Task<List<Menu>> GetAll()
+        {
+            return await _dbContext.Menus.AsNoTracking().OrderBy(x =>x.SortOrder).ToListAsync();
+        }
+
+        public Menu GetById(int id)
+        {
+            return _dbContext.Menus.Find(id);
+        }
+
+        public Menu Create(CreateMenuRequest request, string urlFile)
+        {
+            var menu = new Menu()
+            {
+                Name = request.Name,
+                Url = request.Url,
+                Image = urlFile,
+                SortOrder = request.SortOrder,
+                Level = request.Level,
+                IconCss = request.IconCss,
+                GroupAlias = request.GroupAlias,
+                IdUser = request.IdUser,
+                ParentId = request.ParentId,
+                Status = request.Status
+            };
+            _dbContext.Menus.Add(menu);
+            _dbContext.SaveChanges();
+            return menu;
+        }
+
+        public async Task<Menu> Update(UpdateMenuRequest request, string urlFile)
+        {
+            var menu = GetById(request.Id);
+            menu.Name = request.Name;
+            menu.Url = request.Url;
+            menu.SortOrder = request.SortOrder;
+            menu.Status = request.Status;
+
+            if (!string.IsNullOrEmpty(urlFile))
+            {
+                menu.Image = urlFile;
+            }
+            _dbContext.Menus.Update(menu);
+           await _dbContext.SaveChangesAsync();
+            return menu;
+        }
+
+        public bool CheckSubForMenu(int id)
+        {
+            return _dbContext.Menus.Any(x => x.ParentId == id);
+        }
+        public bool CheckIsSubMenu(int id)
+        {
+            return _dbContext.Menus.Any(x => x.Id == id && x.ParentId > 0);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvteDex.Application.Pages.Dtos
+{
+    /// <summary>
+    /// Has no fields, so it carries no filters.
+    /// </summary>
+    public class GetPageRequest
+    {
+    }
+}

@@ -1,0 +1,63 @@
+using System.ComponentModel;
+using EvteDex.Migrations;
+using MailKit.Net.Smtp;
+using MailKit.Security;
+using Microsoft.Extensions.Configuration;
+using MimeKit;
+
+namespace EvteDex.Application.SendMail
+{
+    public class MailData
+    {
+        [DisplayName("Địa chỉ email người nhận")]
+        public string? ReceiverEmail { get; set; }
+        [DisplayName("Tên người nhận")]
+        public string? ReceiverName { get; set; }
+        [DisplayName("Số điện thoại")]
+        public string? ReceiverPhoneNumber { get; set; }
+        public string? Title { get; set; }
+        [DisplayName("Nội dung")]
+        public string? Body { get; set; }
+    }
+
+    public class MailService : IMailService
+    {
+        private readonly EvteDexDataContext _dbContext;
+        public MailService(EvteDexDataContext dbContext)
+        {
+            _dbContext = dbContext;
+        }
+
+        public bool SendMail(MailData mailData)
+        {
+            using (var email = new MimeMessage())
+            {
+                // Địa chỉ người gửi,đăng ký ở giao diện ADMIN->cấu hình hệ thống->email
+                var siteConfiigs = _dbContext.SiteConfigs.FirstOrDefault(x => x.Id == "EMAIL");
+                var smtpServer = "smtp.gmail.com";
+                var smtpPort = 587;
+
+                var emailFrom = new MailboxAddress(siteConfiigs.Name, siteConfiigs.Value);
+                email.From.Add(emailFrom);
+
+                var emailTo = new MailboxAddress(siteConfiigs.Value2, siteConfiigs.Value3);
+                email.To.Add(emailTo);
+
+                email.Subject = mailData.Title;
+
+                var builder = new BodyBuilder();
+                builder.HtmlBody = mailData.Body;
+                email.Body = builder.ToMessageBody();
+
+                using (var smtp = new MailKit.Net.Smtp.SmtpClient())
+                {
+                    smtp.Connect(smtpServer, smtpPort, SecureSocketOptions.StartTls);
+                    smtp.Authenticate(siteConfiigs.Value, siteConfiigs.Value1);
+                    smtp.Send(email);
+                    smtp.Disconnect(true);
+                }
+            }
+            return true;
+        }
+    }
+}

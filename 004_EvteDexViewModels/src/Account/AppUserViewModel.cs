@@ -1,0 +1,7 @@
+namespace EvteDex.ViewModels.Account
+{
+    public class AppUserViewModel
+    {
+
+    }
+}
