@@ -2,7 +2,6 @@ using System.IO;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Design;
 using Microsoft.Extensions.Configuration;
-using EvteDex.Database;
 
 namespace EvteDex.Migrations
 {
