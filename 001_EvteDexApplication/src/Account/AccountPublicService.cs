@@ -71,6 +71,36 @@ namespace EvteDex.Application.Account
             return null;
         }
 
+        /// <summary>
+        /// Removes the user with its role rows; returns the number of rows saved.
+        /// </summary>
+        public async Task<int> Delete(Guid idUser)
+        {
+            var user = await GetUserById(idUser);
+            _context.AppUserRoles.RemoveRange(_context.AppUserRoles.Where(x => x.UserId == idUser));
+            _context.AppUsers.Remove(user);
+            return await _context.SaveChangesAsync();
+        }
+
+        /// <summary>
+        /// Users whose UserName contains userName (all when it is empty), by UserName, one page.
+        /// </summary>
+        public PagedResult<AppUser> GetAllPaging(string userName, int page, int pageSize)
+        {
+            var query = _context.AppUsers.AsQueryable();
+            if (!string.IsNullOrEmpty(userName))
+            {
+                query = query.Where(x => x.UserName.Contains(userName));
+            }
+            return new PagedResult<AppUser>()
+            {
+                Results = query.OrderBy(x => x.UserName).Skip((page - 1) * pageSize).Take(pageSize).ToList(),
+                CurrentPage = page,
+                RowCount = query.Count(),
+                PageSize = pageSize
+            };
+        }
+
         public async Task<List<UserRolesViewModel>> GetAll()
         {
             var listAll = await _userManager.Users.ToListAsync();
@@ -136,6 +166,12 @@ namespace EvteDex.Application.Account
                 await _context.SaveChangesAsync();
             }
             return 1;
+        }
+
+        public async Task<string> GetUserIdRoles(AppUser user)
+        {
+            var roleIds = await _context.AppUserRoles.Where(x => x.UserId == user.Id).Select(x => x.RoleId).ToListAsync();
+            return string.Join(";", roleIds);
         }
 
         public async Task<string> GetUserRoles(AppUser user)

@@ -11,7 +11,7 @@ namespace EvteDex.Application.Account
         Task<AppUser> GetUserById(Guid idUser);
         Task<AppUser> GetUserByUserName(string userName);
         Task<AppUser> Edit(AppUser userRequest, string roleName);
-        Task<int> Delete(int idUser);
+        Task<int> Delete(Guid idUser);
         Task<List<UserRolesViewModel>> GetAll();
         Task<List<AppUser>> GetAllManager();
         PagedResult<AppUser> GetAllPaging(string userName, int page, int pageSize);

@@ -68,6 +68,56 @@ namespace EvteDex.Application.Menus
             return menu;
         }
 
+        public async Task<List<Menu>> GetAllByParentId(int parentId)
+        {
+            return await _dbContext.Menus.Where(x => x.ParentId == parentId).OrderBy(x => x.SortOrder).ToListAsync();
+        }
+
+        public async Task<List<Menu>> GetDanhmucCon(int idDanhmucCha)
+        {
+            return await _dbContext.Menus
+                .Where(x => x.Status == true && x.ParentId == idDanhmucCha).OrderBy(x => x.SortOrder).ToListAsync();
+        }
+
+        /// <summary>
+        /// Soft delete: the menu stays with Status false.
+        /// </summary>
+        public async Task<int> SetIsDelete(int id)
+        {
+            var menu = GetById(id);
+            menu.Status = false;
+            _dbContext.Menus.Update(menu);
+            return await _dbContext.SaveChangesAsync();
+        }
+
+        /// <summary>
+        /// GetMenuRequest has no filters: every menu, by SortOrder, in one page.
+        /// </summary>
+        public async Task<PagedResult<MenuViewModel>> GetByPage(GetMenuRequest request)
+        {
+            var data = await _dbContext.Menus.OrderBy(x => x.SortOrder).Select(x => new MenuViewModel()
+            {
+                Id = x.Id,
+                Image = x.Image,
+                Name = x.Name,
+                ParentId = x.ParentId,
+                SortOrder = x.SortOrder,
+                Status = x.Status,
+                Url = x.Url,
+                IconCss = x.IconCss,
+                GroupAlias = x.GroupAlias,
+                Level = x.Level,
+                IdUser = x.IdUser
+            }).AsNoTracking().ToListAsync();
+            return new PagedResult<MenuViewModel>()
+            {
+                Results = data,
+                CurrentPage = 1,
+                RowCount = data.Count,
+                PageSize = data.Count
+            };
+        }
+
         public bool CheckSubForMenu(int id)
         {
             return _dbContext.Menus.Any(x => x.ParentId == id);

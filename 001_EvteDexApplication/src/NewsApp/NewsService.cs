@@ -30,6 +30,14 @@ namespace EvteDex.Application.NewsApp
             return _dbContext.News.Find(id);
         }
 
+        /// <summary>
+        /// Every article, whatever its status, newest first.
+        /// </summary>
+        public async Task<List<News>> GetAll()
+        {
+            return await _dbContext.News.OrderByDescending(x => x.DateCreated).AsNoTracking().ToListAsync();
+        }
+
         public News Create(CreateNewsRequest request, string urlFile)
         {
             // Image comes from urlFile, not from a request field. DateCreated is taken from the

@@ -37,7 +37,7 @@ namespace EvteDex.Application.NewsCategories
             NewsCategory _nlv1 = new NewsCategory
             {
                 Name = request.Name,
-                Image = request.Image,
+                Image = urlFile,
                 CreatedBy = request.CreatedBy,
                 DateCreated = DateTime.Now,
                 Description = request.Description,
@@ -80,11 +80,30 @@ namespace EvteDex.Application.NewsCategories
             return await _dbContext.NewsCategories.Where(x => x.ParentId == parentId).ToListAsync();
         }
 
+        /// <summary>
+        /// Active children (Status 1) of one parent, lowest SortOrder first.
+        /// </summary>
+        public async Task<List<NewsCategory>> GetDanhmucCon(int idDanhmucCha)
+        {
+            return await _dbContext.NewsCategories
+                .Where(x => x.Status == 1 && x.ParentId == idDanhmucCha).OrderBy(x => x.SortOrder).ToListAsync();
+        }
+
+        /// <summary>
+        /// Soft delete: the row stays with Status -1.
+        /// </summary>
+        public async Task<int> SetIsDelete(int id)
+        {
+            var category = GetById(id);
+            category.Status = -1;
+            _dbContext.NewsCategories.Update(category);
+            return await _dbContext.SaveChangesAsync();
+        }
+
 
 
         /// <summary>
-        /// urlFile only decides whether the image changes; the value stored is request.Image, so an
-        /// empty urlFile keeps the old image.
+        /// An empty urlFile keeps the old image.
         /// </summary>
         public async Task<NewsCategory> Update(UpdateNewsCategoriesRequest request, string urlFile)
         {
@@ -93,7 +112,7 @@ namespace EvteDex.Application.NewsCategories
             category.Name = request.Name;
             if (!string.IsNullOrEmpty(urlFile))
             {
-                category.Image = request.Image;
+                category.Image = urlFile;
             }
             category.Description = request.Description;
             category.SortOrder = request.SortOrder;
@@ -183,6 +202,16 @@ namespace EvteDex.Application.NewsCategories
         public bool CheckNewsForCategory(int id)
         {
             return _dbContext.News.Any(x=>x.CategoryId == id);
+        }
+
+        public bool CheckSubForCategory(int id)
+        {
+            return _dbContext.NewsCategories.Any(x => x.ParentId == id);
+        }
+
+        public bool CheckIsSubCategory(int id)
+        {
+            return _dbContext.NewsCategories.Any(x => x.Id == id && x.ParentId > 0);
         }
     }
 }

@@ -51,6 +51,23 @@ namespace EvteDex.Application.ProductCategories
             return await _dbContext.ProductCategories.AnyAsync(x => x.ParentId == id);
         }
 
+        public async Task<bool> CheckIsSubCategory(int id)
+        {
+            return await _dbContext.ProductCategories.AnyAsync(x => x.Id == id && x.ParentId > 0);
+        }
+
+        /// <summary>
+        /// Soft delete: the row stays, marked with status -1 and the deleted flag.
+        /// </summary>
+        public async Task<int> SetIsDelete(int id)
+        {
+            var category = GetById(id);
+            category.Status = -1;
+            category.IsDeleted = true;
+            _dbContext.ProductCategories.Update(category);
+            return await _dbContext.SaveChangesAsync();
+        }
+
         /// <summary>
         /// SEO title and description copy the name and description, and the alias is built from the
         /// name, so these can't be set apart from them.
@@ -149,11 +166,9 @@ namespace EvteDex.Application.ProductCategories
             var query = GetDataIQueryable();
             // Counts every category, with no filter, before paging.
             int totalRow = query.Count();
-            // Skip and Take come before OrderBy, so the page is cut from an unordered set and only
-            // that page is sorted; with page 2 and pageSize 10, rows 11-20 in storage order are
-            // taken.
-            query = query.Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking();
+            // Sorted before paging; with page 2 and pageSize 10, rows 11-20 by SortOrder are taken.
             query = query.OrderBy(x => x.SortOrder);
+            query = query.Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking();
             var data = await query.ToListAsync();
             var paginationSet = new EvteDex.Core.Helper.PagedResult<CategoryProductViewModel>()
             {

@@ -182,6 +182,44 @@ namespace EvteDex.Application.Products
         }
 
         /// <summary>
+        /// Products matching the request's Keyword and CategoryId, newest first, one page.
+        /// </summary>
+        public async Task<List<Product>> GetAll(GetProductRequest request, int page, int pageSize)
+        {
+            return await GetProductsByRequest(request).OrderByDescending(x => x.DateCreated)
+                .Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking().ToListAsync();
+        }
+
+        /// <summary>
+        /// Same page as GetAll, with RowCount of all matches.
+        /// </summary>
+        public async Task<PagedResult<Product>> GetAllPaging(GetProductRequest request, int page, int pageSize)
+        {
+            return new PagedResult<Product>()
+            {
+                Results = await GetAll(request, page, pageSize),
+                CurrentPage = page,
+                RowCount = await GetProductsByRequest(request).CountAsync(),
+                PageSize = pageSize,
+            };
+        }
+
+        // Lọc sản phẩm theo từ khoá và danh mục, như GetByPage
+        private IQueryable<Product> GetProductsByRequest(GetProductRequest request)
+        {
+            var query = _dbContext.Products.AsQueryable();
+            if (!string.IsNullOrEmpty(request.Keyword))
+            {
+                query = query.Where(x => x.Name.Contains(request.Keyword));
+            }
+            if (request.CategoryId.HasValue)
+            {
+                query = query.Where(x => x.CategoryId == request.CategoryId);
+            }
+            return query;
+        }
+
+        /// <summary>
         /// Lấy các sản phẩm
         /// </summary>
         /// <returns></returns>

@@ -15,10 +15,10 @@ namespace EvteDex.Application.UploadService
         {
             if (file != null)
             {
-                var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(file.FileName);
+                var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(file.FileName));
 
                 var fileName = string.Empty;
-                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddhms");
+                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddhms") + Path.GetExtension(file.FileName);
                 uploadPath = $"{uploadPath}/{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
 
                 if (!Directory.Exists(uploadPath))

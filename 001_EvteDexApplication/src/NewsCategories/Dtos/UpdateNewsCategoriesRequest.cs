@@ -23,7 +23,7 @@ namespace EvteDex.Application.NewsCategories.Dtos
         public int? HomeOrder { get; set; }
         public bool HotFlag { get; set; }
         /// <summary>
-        /// Image is stored only when a non-empty urlFile comes with the request.
+        /// Not stored: the image changes only when a non-empty urlFile comes with the request.
         /// </summary>
         [StringLength(250)]
         public string Image { get; set; }
