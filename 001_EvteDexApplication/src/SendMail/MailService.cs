@@ -23,9 +23,11 @@ namespace EvteDex.Application.SendMail
     public class MailService : IMailService
     {
         private readonly EvteDexDataContext _dbContext;
-        public MailService(EvteDexDataContext dbContext)
+        private readonly IConfiguration _configuration;
+        public MailService(EvteDexDataContext dbContext, IConfiguration configuration)
         {
             _dbContext = dbContext;
+            _configuration = configuration;
         }
 
         public bool SendMail(MailData mailData)
@@ -34,8 +36,9 @@ namespace EvteDex.Application.SendMail
             {
                 // Địa chỉ người gửi,đăng ký ở giao diện ADMIN->cấu hình hệ thống->email
                 var siteConfiigs = _dbContext.SiteConfigs.FirstOrDefault(x => x.Id == "EMAIL");
-                var smtpServer = "smtp.gmail.com";
-                var smtpPort = 587;
+                // Máy chủ SMTP lấy từ cấu hình Smtp:Host, Smtp:Port
+                var smtpServer = _configuration["Smtp:Host"];
+                var smtpPort = _configuration.GetValue<int>("Smtp:Port");
 
                 var emailFrom = new MailboxAddress(siteConfiigs.Name, siteConfiigs.Value);
                 email.From.Add(emailFrom);
