@@ -15,7 +15,7 @@ public class NewsTests
         var second = site.My().News("Tốt nghiệp", category.Id, 2);
         var context = site.Get<EvteDexDataContext>();
         context.NewsComments.Add(new NewsComment { NewsId = second.Id, CommentTitle = "Hay" });
-        context.NewsFiles.Add(new NewsFile { Id = Guid.NewGuid(), NewsId = second.Id, Name = "lich", FileExtension = ".pdf", Url = "/lich.pdf" });
+        context.NewsFiles.Add(new NewsFile { Id = Guid.NewGuid(), NewsId = second.Id, Name = "lich", FileExtension = ".pdf", Url = "/lich.pdf", CreatedBy = "admin", Description = "Lịch", FilePath = "/lich.pdf" });
         context.NewsTags.Add(new NewsTag { NewstId = second.Id, Tag = new Tag { Id = "sukien", Name = "Sự kiện", Type = "news" } });
         context.SaveChanges();
 

@@ -8,7 +8,7 @@ namespace EvteDex.Migrations.Entities;
 /// </summary>
 public class AppRole : IdentityRole<Guid>
 {
-    public string Code { get; set; }
+    public string? Code { get; set; }
 
     public DateTime CreatedDate { get; set; }
 

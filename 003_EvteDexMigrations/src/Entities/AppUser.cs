@@ -8,7 +8,7 @@ namespace EvteDex.Migrations.Entities;
 /// </summary>
 public class AppUser : IdentityUser<Guid>
 {
-    public string FullName { get; set; }
+    public string? FullName { get; set; }
 
     public DateTime DateCreated { get; set; }
 

@@ -24,14 +24,14 @@ public partial class News
     public string CreatedBy { get; set; }
 
     [StringLength(50)]
-    public string ModifiedBy { get; set; }
+    public string? ModifiedBy { get; set; }
 
     public DateTime DateCreated { get; set; }
 
     public DateTime DateModified { get; set; }
 
     [StringLength(500)]
-    public string Description { get; set; }
+    public string? Description { get; set; }
 
     public bool HomeFlag { get; set; }
 
@@ -47,13 +47,13 @@ public partial class News
     public string SeoAlias { get; set; }
 
     [StringLength(500)]
-    public string SeoDescription { get; set; }
+    public string? SeoDescription { get; set; }
 
     [StringLength(500)]
-    public string SeoKeywords { get; set; }
+    public string? SeoKeywords { get; set; }
 
     [StringLength(500)]
-    public string SeoPageTitle { get; set; }
+    public string? SeoPageTitle { get; set; }
 
     public int Status { get; set; }
 

@@ -12,10 +12,10 @@ public partial class NewsCategory
     public int Id { get; set; }
 
     /// <summary>
-    /// Non-nullable without [Required]; EF still requires a value.
+    /// Nullable; a category may be created without an alias.
     /// </summary>
     [StringLength(250)]
-    public string Alias { get; set; }
+    public string? Alias { get; set; }
 
     [StringLength(250)]
     public string Name { get; set; } = null!;
@@ -26,7 +26,7 @@ public partial class NewsCategory
     public DateTime DateCreated { get; set; }
 
     [StringLength(500)]
-    public string Description { get; set; }
+    public string? Description { get; set; }
 
     public bool HomeFlag { get; set; }
 
@@ -46,10 +46,10 @@ public partial class NewsCategory
     public string SeoAlias { get; set; }
 
     [StringLength(500)]
-    public string SeoDescription { get; set; }
+    public string? SeoDescription { get; set; }
 
     [StringLength(250)]
-    public string SeoKeywords { get; set; }
+    public string? SeoKeywords { get; set; }
 
     [StringLength(250)]
     public string SeoPageTitle { get; set; }

@@ -105,8 +105,8 @@ namespace EvteDex.Migrations.Migrations
                     DisplayOrder = table.Column<int>(type: "int", nullable: false),
                     SeoPageTitle = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true),
                     SeoAlias = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true),
-                    SeoKeywords = table.Column<string>(type: "nvarchar(400)", maxLength: 400, nullable: true),
-                    SeoDescription = table.Column<string>(type: "nvarchar(400)", maxLength: 400, nullable: true),
+                    SeoKeywords = table.Column<string>(type: "nvarchar(400)", maxLength: 400, nullable: false),
+                    SeoDescription = table.Column<string>(type: "nvarchar(400)", maxLength: 400, nullable: false),
                     Status = table.Column<bool>(type: "bit", nullable: false),
                     IsDeleted = table.Column<bool>(type: "bit", nullable: false),
                     CreatedBy = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
@@ -148,8 +148,8 @@ namespace EvteDex.Migrations.Migrations
                     Id = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
                     Alias = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
-                    Name = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
-                    CreatedBy = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: true),
+                    Name = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: false),
+                    CreatedBy = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: false),
                     DateCreated = table.Column<DateTime>(type: "datetime2", nullable: false),
                     Description = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
                     HomeFlag = table.Column<bool>(type: "bit", nullable: false),
@@ -157,10 +157,10 @@ namespace EvteDex.Migrations.Migrations
                     HotFlag = table.Column<bool>(type: "bit", nullable: false),
                     Image = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
                     ParentId = table.Column<int>(type: "int", nullable: true),
-                    SeoAlias = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
+                    SeoAlias = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: false),
                     SeoDescription = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
                     SeoKeywords = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
-                    SeoPageTitle = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
+                    SeoPageTitle = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: false),
                     SortOrder = table.Column<int>(type: "int", nullable: true),
                     Count = table.Column<int>(type: "int", nullable: true),
                     Status = table.Column<int>(type: "int", nullable: false),
@@ -183,8 +183,8 @@ namespace EvteDex.Migrations.Migrations
                     Name = table.Column<string>(type: "nvarchar(256)", maxLength: 256, nullable: false),
                     Photo = table.Column<string>(type: "nvarchar(256)", maxLength: 256, nullable: true),
                     Alias = table.Column<string>(type: "nvarchar(256)", maxLength: 256, nullable: false),
-                    Description = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    Content = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    Description = table.Column<string>(type: "nvarchar(max)", nullable: false),
+                    Content = table.Column<string>(type: "nvarchar(max)", nullable: false),
                     RouterUrl = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: true),
                     Status = table.Column<int>(type: "int", nullable: false)
                 },
@@ -503,17 +503,17 @@ namespace EvteDex.Migrations.Migrations
                     Id = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
                     CategoryId = table.Column<int>(type: "int", nullable: false),
-                    Content = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CreatedBy = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: true),
+                    Content = table.Column<string>(type: "nvarchar(max)", nullable: false),
+                    CreatedBy = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: false),
                     ModifiedBy = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: true),
                     DateCreated = table.Column<DateTime>(type: "datetime2", nullable: false),
                     DateModified = table.Column<DateTime>(type: "datetime2", nullable: false),
                     Description = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
                     HomeFlag = table.Column<bool>(type: "bit", nullable: false),
                     HotFlag = table.Column<bool>(type: "bit", nullable: false),
-                    Image = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
-                    Name = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
-                    SeoAlias = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
+                    Image = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: false),
+                    Name = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: false),
+                    SeoAlias = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: false),
                     SeoDescription = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
                     SeoKeywords = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
                     SeoPageTitle = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
@@ -671,7 +671,7 @@ namespace EvteDex.Migrations.Migrations
                 {
                     Id = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    TagId = table.Column<string>(type: "varchar(50)", unicode: false, maxLength: 50, nullable: true)
+                    TagId = table.Column<string>(type: "varchar(50)", unicode: false, maxLength: 50, nullable: false)
                 },
                 constraints: table =>
                 {
@@ -680,7 +680,8 @@ namespace EvteDex.Migrations.Migrations
                         name: "FK_BlogTag_Tag_TagId",
                         column: x => x.TagId,
                         principalTable: "Tag",
-                        principalColumn: "Id");
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateTable(
@@ -764,7 +765,7 @@ namespace EvteDex.Migrations.Migrations
                     Id = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
                     NewsId = table.Column<int>(type: "int", nullable: false),
-                    CommentTitle = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: true),
+                    CommentTitle = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
                     CommentText = table.Column<string>(type: "nvarchar(max)", nullable: true),
                     IsApproved = table.Column<bool>(type: "bit", nullable: false),
                     CreatedDate = table.Column<DateTime>(type: "datetime2", nullable: true)
@@ -785,16 +786,16 @@ namespace EvteDex.Migrations.Migrations
                 columns: table => new
                 {
                     Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    Name = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true),
-                    FileExtension = table.Column<string>(type: "nvarchar(10)", maxLength: 10, nullable: true),
+                    Name = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: false),
+                    FileExtension = table.Column<string>(type: "nvarchar(10)", maxLength: 10, nullable: false),
                     FileSize = table.Column<long>(type: "bigint", nullable: false),
-                    Url = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
-                    CreatedBy = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: true),
+                    Url = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: false),
+                    CreatedBy = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: false),
                     DateCreated = table.Column<DateTime>(type: "datetime2", nullable: false),
-                    Description = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true),
+                    Description = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: false),
                     ViewCount = table.Column<int>(type: "int", nullable: false),
                     NewsId = table.Column<int>(type: "int", nullable: false),
-                    FilePath = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true)
+                    FilePath = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: false)
                 },
                 constraints: table =>
                 {
@@ -814,7 +815,7 @@ namespace EvteDex.Migrations.Migrations
                     Id = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
                     NewstId = table.Column<int>(type: "int", nullable: false),
-                    TagId = table.Column<string>(type: "varchar(50)", unicode: false, maxLength: 50, nullable: true)
+                    TagId = table.Column<string>(type: "varchar(50)", unicode: false, maxLength: 50, nullable: false)
                 },
                 constraints: table =>
                 {
@@ -829,7 +830,8 @@ namespace EvteDex.Migrations.Migrations
                         name: "FK_NewsTags_Tag_TagId",
                         column: x => x.TagId,
                         principalTable: "Tag",
-                        principalColumn: "Id");
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateIndex(
