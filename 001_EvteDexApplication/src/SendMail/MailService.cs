@@ -36,6 +36,7 @@ namespace EvteDex.Application.SendMail
             {
                 // Địa chỉ người gửi,đăng ký ở giao diện ADMIN->cấu hình hệ thống->email
                 var siteConfiigs = _dbContext.SiteConfigs.FirstOrDefault(x => x.Id == "EMAIL");
+                if (siteConfiigs == null) return false;
                 // Máy chủ SMTP lấy từ cấu hình Smtp:Host, Smtp:Port
                 var smtpServer = _configuration["Smtp:Host"];
                 var smtpPort = _configuration.GetValue<int>("Smtp:Port");
@@ -52,12 +53,20 @@ namespace EvteDex.Application.SendMail
                 builder.HtmlBody = mailData.Body;
                 email.Body = builder.ToMessageBody();
 
-                using (var smtp = new MailKit.Net.Smtp.SmtpClient())
+                try
                 {
-                    smtp.Connect(smtpServer, smtpPort, SecureSocketOptions.StartTls);
-                    smtp.Authenticate(siteConfiigs.Value, siteConfiigs.Value1);
-                    smtp.Send(email);
-                    smtp.Disconnect(true);
+                    using (var smtp = new MailKit.Net.Smtp.SmtpClient())
+                    {
+                        smtp.Connect(smtpServer, smtpPort, SecureSocketOptions.StartTls);
+                        smtp.Authenticate(siteConfiigs.Value, siteConfiigs.Value1);
+                        smtp.Send(email);
+                        smtp.Disconnect(true);
+                    }
+                }
+                catch (Exception)
+                {
+                    // Máy chủ SMTP không kết nối được hoặc từ chối đăng nhập
+                    return false;
                 }
             }
             return true;
