@@ -59,6 +59,7 @@ public sealed class UploadTests : IDisposable
 
         var jpeg = await upload.UploadImageAsync(File(Png(40, 30), "Ảnh.png"), _folder, null);
         Assert.Equal("JPEG", Image.DetectFormat(Stored(jpeg.FilePath)).Name);
+        Assert.Equal((".jpg", ".jpg"), (jpeg.FileExtension, Path.GetExtension(jpeg.FilePath)));
         var url = await upload.UploadToUrl(File(Png(40, 30), "Ảnh.png"), _folder, null);
         Assert.EndsWith(".webp", url);
         Assert.Equal("Webp", Image.DetectFormat(Stored(url)).Name);

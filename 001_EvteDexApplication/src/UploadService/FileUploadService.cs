@@ -18,8 +18,9 @@ namespace EvteDex.Application.UploadService
                 var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(file.FileName));
 
                 var fileName = string.Empty;
-                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddhms") + Path.GetExtension(file.FileName);
-                uploadPath = $"{uploadPath}/{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
+                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(file.FileName);
+                string folderPath = $"{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
+                uploadPath = $"{uploadPath}/{folderPath}";
 
                 if (!Directory.Exists(uploadPath))
                 {
@@ -36,7 +37,7 @@ namespace EvteDex.Application.UploadService
                 {
                     Name = Path.GetFileNameWithoutExtension(cleanFileName),
                     FileExtension = Path.GetExtension(cleanFileName),
-                    FilePath = $"/uploads/{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}/{cleanFileName}",
+                    FilePath = $"/uploads/{folderPath}/{cleanFileName}",
                     FileSize = file.Length,
                     FileName = cleanFileName
                 };
@@ -48,9 +49,10 @@ namespace EvteDex.Application.UploadService
         {
             if (file != null)
             {
-                var fileExtension = Path.GetExtension(file.FileName);
+                // Ảnh luôn lưu dạng JPEG, nên tên và đuôi trả về là .jpg
+                var fileExtension = ".jpg";
                 var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(file.FileName));
-                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddhms");
+                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss");
                 cleanFileName = cleanFileName + fileExtension;
                 string folderPath = $"{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
                 uploadPath = uploadPath + "/" + folderPath;
@@ -126,7 +128,7 @@ namespace EvteDex.Application.UploadService
             {
                 var fileExtension = Path.GetExtension(file.FileName);
                 var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(file.FileName));
-                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddhms");
+                cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss");
                 cleanFileName = cleanFileName + ".webp";
                 string folderPath = $"{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
                 uploadPath = uploadPath + "/"+ folderPath;
@@ -207,7 +209,7 @@ namespace EvteDex.Application.UploadService
             var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(request.File.FileName));
 
             var fileName = string.Empty;
-            fileName = cleanFileName + DateTime.Now.ToString("yyyyMMddhms");
+            fileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss");
             cleanFileName = fileName + fileExtension;
             var folderPath = $"{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
 
