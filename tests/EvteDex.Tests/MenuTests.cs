@@ -16,17 +16,19 @@ public class MenuTests
         var child = Menu(site, "Lịch sử", parent, 1);
         var leaf = Menu(site, "Liên hệ", 0, 2);
 
-        await site.My().MenuService.Update(new UpdateMenuRequest { Id = leaf, Name = "Liên hệ chúng tôi", Url = "/lien-he", SortOrder = 3, Status = true, GroupAlias = "MAIN" }, null);
+        await site.My().MenuService.Update(new UpdateMenuRequest
+        { Id = leaf, Name = "Liên hệ chúng tôi", Url = "/lien-he", SortOrder = 3, Status = true, ParentId = parent, Level = 2, IconCss = "fa-phone", GroupAlias = "FOOTER" }, null);
         var edited = site.My().MenuService.GetById(leaf);
         Assert.Equal(("Liên hệ chúng tôi", "/lien-he", "/uploads/m.png"), (edited.Name, edited.Url, edited.Image));
+        Assert.Equal((parent, 2, "fa-phone", "FOOTER"), (edited.ParentId!.Value, edited.Level!.Value, edited.IconCss, edited.GroupAlias));
 
         var menus = site.My().MenuService;
         Assert.Equal((true, false, false), (menus.CheckSubForMenu(parent), menus.CheckSubForMenu(child), menus.CheckSubForMenu(leaf)));
-        Assert.Equal((false, true, false), (menus.CheckIsSubMenu(parent), menus.CheckIsSubMenu(child), menus.CheckIsSubMenu(leaf)));
+        Assert.Equal((false, true, true), (menus.CheckIsSubMenu(parent), menus.CheckIsSubMenu(child), menus.CheckIsSubMenu(leaf)));
 
         await site.My().MenuService.SetIsDelete(child);
         Assert.False(site.My().MenuService.GetById(child).Status);
-        Assert.Empty(await site.My().MenuService.GetDanhmucCon(parent));
+        Assert.Equal(leaf, (await site.My().MenuService.GetDanhmucCon(parent)).Single().Id);
         Assert.Equal(1, await site.My().MenuService.Delete(leaf));
         Assert.Null(site.My().MenuService.GetById(leaf));
     }

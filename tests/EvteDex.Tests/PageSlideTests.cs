@@ -22,6 +22,10 @@ public class PageSlideTests
         { Id = about.Id, Name = "khác", Alias = "ve-chung-toi", Description = "Mô tả", Content = "<p>Trường</p>", RouterUrl = "Về Chúng Tôi" }, "");
         var edited = site.My().PageService.GetById(about.Id);
         Assert.Equal(("GioiThieu", "ve-chung-toi", "<p>Trường</p>", "ve-chung-toi", "/a.jpg"), (edited.Name, edited.Alias, edited.Content, edited.RouterUrl, edited.Photo));
+
+        await site.My().PageService.Update(new UpdatePageRequest { Id = about.Id, Alias = "gioi-thieu", Description = "", Content = "" }, "");
+        Assert.Null(site.My().PageService.GetById(about.Id).RouterUrl);
+        Assert.Null(await site.My().PageService.Update(new UpdatePageRequest { Id = 999, RouterUrl = "x" }, ""));
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using EvteDex.Application.ProductCategories.Dtos;
 using EvteDex.Application.ProductCategories.DTOs;
 
@@ -15,8 +16,9 @@ public class ProductCategoryTests
         site.My().Product("Tivi 55 inch", child.Id);
         Assert.True(site.My().CategoryService.GetById(parent.Id).HomeFlag);
 
-        await site.My().CategoryService.Update(new UpdateCategoriesRequest
-        { Id = leaf.Id, Name = "Loa Bluetooth", ParentId = 0, Status = 1, ShowOnHomepage = false }, null);
+        var edit = new UpdateCategoriesRequest { Id = leaf.Id, Name = "Loa Bluetooth", ParentId = 0, Status = 1, ShowOnHomepage = false };
+        Assert.True(Validator.TryValidateObject(edit, new ValidationContext(edit), null, true));
+        await site.My().CategoryService.Update(edit, null);
         var edited = site.My().CategoryService.GetById(leaf.Id);
         Assert.Equal(("loa-bluetooth", "/uploads/c.jpg", false), (edited.SeoAlias, edited.Image, edited.HomeFlag));
 

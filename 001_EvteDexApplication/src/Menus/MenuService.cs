@@ -17,6 +17,7 @@ namespace EvteDex.Application.Menus
         public async Task<int> Delete(int id)
         {
             var deleteItem = GetById(id);
+            if (deleteItem == null) return 0;
             _dbContext.Menus.Remove(deleteItem);
             return await _dbContext.SaveChangesAsync();
         }
@@ -54,10 +55,15 @@ namespace EvteDex.Application.Menus
         public async Task<Menu> Update(UpdateMenuRequest request, string urlFile)
         {
             var menu = GetById(request.Id);
+            if (menu == null) return null;
             menu.Name = request.Name;
             menu.Url = request.Url;
             menu.SortOrder = request.SortOrder;
             menu.Status = request.Status;
+            menu.ParentId = request.ParentId;
+            menu.Level = request.Level;
+            menu.IconCss = request.IconCss;
+            menu.GroupAlias = request.GroupAlias;
 
             if (!string.IsNullOrEmpty(urlFile))
             {
@@ -85,6 +91,7 @@ namespace EvteDex.Application.Menus
         public async Task<int> SetIsDelete(int id)
         {
             var menu = GetById(id);
+            if (menu == null) return 0;
             menu.Status = false;
             _dbContext.Menus.Update(menu);
             return await _dbContext.SaveChangesAsync();

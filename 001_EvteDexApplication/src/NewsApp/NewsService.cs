@@ -70,6 +70,7 @@ namespace EvteDex.Application.NewsApp
         public async Task<News> Update(UpdateNewsRequest request, string urlFile)
         {
             var news = GetById(request.Id);
+            if (news == null) return null;
             news.CategoryId = request.CategoryId;
             news.Name = request.Name;
             news.Description = request.Description;
@@ -98,9 +99,10 @@ namespace EvteDex.Application.NewsApp
         public async Task<int> Delete(int id)
         {
             // Comments, files and tags are loaded first so that their rows are removed in the same
-            // SaveChanges before the article row. SingleOrDefault gives null for an unknown id.
+            // SaveChanges before the article row. An unknown id deletes nothing and gives 0.
             var news = _dbContext.News.Include(p => p.NewsComments).Include(p => p.NewsFiles)
                 .Include(p => p.NewsTags).SingleOrDefault(p => p.Id == id);
+            if (news == null) return 0;
             _dbContext.NewsComments.RemoveRange(news.NewsComments);
             _dbContext.NewsFiles.RemoveRange(news.NewsFiles);
             _dbContext.NewsTags.RemoveRange(news.NewsTags);
@@ -200,6 +202,7 @@ namespace EvteDex.Application.NewsApp
         public async Task<int> SetIsDelete(int id)
         {
             var _n = GetById(id);
+            if (_n == null) return 0;
             _n.Status = -1;
             _dbContext.News.Update(_n);
             return await _dbContext.SaveChangesAsync();

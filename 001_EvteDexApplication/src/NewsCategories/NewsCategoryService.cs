@@ -62,9 +62,9 @@ namespace EvteDex.Application.NewsCategories
 
         public async Task<int> Delete(int id)
         {
-            // FindAsync returns null when no row has this id, and Remove is then called with that
-            // null.
+            // FindAsync returns null when no row has this id; nothing is deleted and 0 is returned.
             var category = await _dbContext.NewsCategories.FindAsync(id);
+            if (category == null) return 0;
             _dbContext.NewsCategories.Remove(category);
             return await _dbContext.SaveChangesAsync();
         }
@@ -95,6 +95,7 @@ namespace EvteDex.Application.NewsCategories
         public async Task<int> SetIsDelete(int id)
         {
             var category = GetById(id);
+            if (category == null) return 0;
             category.Status = -1;
             _dbContext.NewsCategories.Update(category);
             return await _dbContext.SaveChangesAsync();
@@ -107,8 +108,9 @@ namespace EvteDex.Application.NewsCategories
         /// </summary>
         public async Task<NewsCategory> Update(UpdateNewsCategoriesRequest request, string urlFile)
         {
-            // GetById returns null for an unknown id, and the next line then dereferences it.
+            // GetById returns null for an unknown id, and null is returned.
             var category = GetById(request.Id);
+            if (category == null) return null;
             category.Name = request.Name;
             if (!string.IsNullOrEmpty(urlFile))
             {

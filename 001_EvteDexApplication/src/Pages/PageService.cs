@@ -29,7 +29,7 @@ namespace EvteDex.Application.Pages
         }
 
         /// <summary>
-        /// Returns null for an unknown id; Update then throws on the next line.
+        /// Returns null for an unknown id; Update then returns null too.
         /// </summary>
         public Page GetById(int id) => _dbContext.Pages.Find(id);
 
@@ -45,6 +45,7 @@ namespace EvteDex.Application.Pages
         public async Task<Page> Update(UpdatePageRequest request, string urlfile)
         {
             var page = GetById(request.Id);
+            if (page == null) return null;
             if (!string.IsNullOrEmpty(urlfile))
             {
                 page.Photo = urlfile;
@@ -52,8 +53,8 @@ namespace EvteDex.Application.Pages
             page.Description = request.Description;
             page.Content = request.Content;
             page.Alias = request.Alias;
-            // RouterUrl must not be null, since ToLower is called on it before the URL conversion.
-            page.RouterUrl = MHelper.ConvertStringToUrl(request.RouterUrl.ToLower());
+            // RouterUrl is optional; when given it is lower-cased and converted to URL form.
+            page.RouterUrl = request.RouterUrl == null ? null : MHelper.ConvertStringToUrl(request.RouterUrl.ToLower());
             _dbContext.Pages.Update(page);
             await _dbContext.SaveChangesAsync();
             return page;

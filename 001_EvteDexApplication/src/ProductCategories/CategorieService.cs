@@ -62,6 +62,7 @@ namespace EvteDex.Application.ProductCategories
         public async Task<int> SetIsDelete(int id)
         {
             var category = GetById(id);
+            if (category == null) return 0;
             category.Status = -1;
             category.IsDeleted = true;
             _dbContext.ProductCategories.Update(category);
@@ -101,8 +102,9 @@ namespace EvteDex.Application.ProductCategories
 
         public async Task<ProductCategory> Update(UpdateCategoriesRequest request, string urlFile)
         {
-            // GetById returns null for an unknown id, and the next line then throws.
+            // GetById returns null for an unknown id, and null is returned.
             var category = GetById(request.Id);
+            if (category == null) return null;
             category.Code = request.Code;
             category.Name = request.Name;
             category.Description = request.Description;
@@ -129,11 +131,12 @@ namespace EvteDex.Application.ProductCategories
         }
 
         /// <summary>
-        /// Always returns 1 once the save succeeds; an unknown id gives a null entity to Remove.
+        /// Returns 1 once the save succeeds, and 0 for an unknown id.
         /// </summary>
         public async Task<int> Delete(int id)
         {
             var category = await _dbContext.ProductCategories.FindAsync(id);
+            if (category == null) return 0;
             _dbContext.ProductCategories.Remove(category);
             await _dbContext.SaveChangesAsync();
             return 1;

@@ -19,8 +19,7 @@ namespace EvteDex.Application.Products
             _dbContext = dbContext;
         }
         /// <summary>
-        /// Returns null when no product has this id; callers below dereference the result without a
-        /// check.
+        /// Returns null when no product has this id; callers below then return null or 0.
         /// </summary>
         public Product GetById(int id)
         {
@@ -33,6 +32,7 @@ namespace EvteDex.Application.Products
         public async Task<int> SetIsDelete(int id)
         {
             var product = this.GetById(id);
+            if (product == null) return 0;
             product.Status = -1;
             product.IsDeleted = true;
             _dbContext.Products.Update(product);
@@ -42,6 +42,7 @@ namespace EvteDex.Application.Products
         public async Task<Product> Update(UpdateProductRequest request, string urlfile)
         {
             var item = this.GetById(request.Id);
+            if (item == null) return null;
             item.Code = request.Code;
             item.Name = request.Name;
             // An empty or null file path keeps the current image, so an edit without a new upload
@@ -104,6 +105,7 @@ namespace EvteDex.Application.Products
         public async Task<int> Delete(int id)
         {
             var producItem = _dbContext.Products.Include(p => p.ProductImages).SingleOrDefault(p => p.Id == id);
+            if (producItem == null) return 0;
             _dbContext.ProductImages.RemoveRange(producItem.ProductImages);
             _dbContext.Products.Remove(producItem);
             return _dbContext.SaveChanges();

@@ -76,6 +76,7 @@ namespace EvteDex.Application.SlideApp
         public async Task<Slide> Update(UpdateSlideRequest request, string urlFile)
         {
             var slide = GetById(request.Id);
+            if (slide == null) return null;
             slide.Name = request.Name == null ? string.Empty : request.Name;
             slide.Description = request.Description;
             if (!string.IsNullOrEmpty(urlFile))
@@ -86,7 +87,7 @@ namespace EvteDex.Application.SlideApp
             slide.DisplayOrder = request.DisplayOrder == null ? 1 : request.DisplayOrder;
             slide.GroupAlias = request.GroupAlias == null ? "HOME" : request.GroupAlias;
             slide.CreatedBy = request.CreatedBy;
-            slide.DateCreated =DateTime.Now;
+            slide.DateCreated ??= DateTime.Now;
             _dbContext.Slides.Update(slide);
             await _dbContext.SaveChangesAsync();
             return slide;

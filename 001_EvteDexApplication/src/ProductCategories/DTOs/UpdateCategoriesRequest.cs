@@ -29,9 +29,8 @@ namespace EvteDex.Application.ProductCategories.DTOs
         public string CreatedBy { get; set; }
         public bool ShowOnHomepage { get; set; }
         /// <summary>
-        /// Required here even though Update keeps the old image when no file URL is given.
+        /// Optional: Update keeps the old image when no file URL is given.
         /// </summary>
-        [Required]
         [Display(Name = "File")]
         public IFormFile FormFile { get; set; }
     }
