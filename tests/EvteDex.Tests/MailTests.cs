@@ -19,11 +19,11 @@ public class MailTests
         return port;
     }
 
-    static void AddEmailConfig(Site site, string password)
+    static void AddEmailConfig(Site site)
     {
         var context = site.Get<EvteDexDataContext>();
         context.SiteConfigs.Add(new SiteConfig
-        { Id = "EMAIL", Name = "Website", Value = "web@school.example", Value1 = password, Value2 = "Tuyển sinh", Value3 = "tuyensinh@school.example" });
+        { Id = "EMAIL", Name = "Website", Value = "web@school.example", Value1 = "Mat-khau-1", Value2 = "Tuyển sinh", Value3 = "tuyensinh@school.example" });
         context.SaveChanges();
     }
 
@@ -45,7 +45,7 @@ public class MailTests
             using var site = new Site();
             site.Settings["Smtp:Host"] = "localhost";
             site.Settings["Smtp:Port"] = $"{port}";
-            AddEmailConfig(site, "Mat-khau-1");
+            AddEmailConfig(site);
 
             Assert.True(site.Get<IMailService>().SendMail(new MailData { Title = "Đăng ký học", Body = "<p>Xin tư vấn</p>" }));
             var message = MimeMessage.Load(Directory.GetFiles(inbox, "*.eml").Single());
@@ -71,7 +71,7 @@ public class MailTests
         site.Settings["Smtp:Host"] = "localhost";
         site.Settings["Smtp:Port"] = $"{FreePort()}";
         Assert.False(site.Get<IMailService>().SendMail(new MailData { Title = "Chưa có địa chỉ" }));
-        AddEmailConfig(site, "Mat-khau-1");
+        AddEmailConfig(site);
         Assert.False(site.Get<IMailService>().SendMail(new MailData { Title = "Không có máy chủ" }));
     }
 }
