@@ -18,10 +18,10 @@ namespace EvteDex.Application
         private readonly INewsCategoryService _newsCategoryService;
         private readonly INewsService _newsService;
         private readonly IMenuService _menuService;
-        private readonly ISlideService _sideService;
+        private readonly ISlideService _slideService;
         public MyServices(IFileUploadService fileUploadService, IProductService productService, ICategorieService categoryService,
             IPageService pageService, INewsCategoryService newsCategoryService, INewsService newsService, IMenuService menuService,
-            ISlideService sideService)
+            ISlideService slideService)
         {
             _fileUploadService = fileUploadService;
             _productService = productService;
@@ -30,7 +30,7 @@ namespace EvteDex.Application
             _newsCategoryService = newsCategoryService;
             _newsService = newsService;
             _menuService = menuService;
-            _sideService = sideService;
+            _slideService = slideService;
         }
 
         public INewsCategoryService NewsCategoryService => _newsCategoryService;
@@ -47,6 +47,6 @@ namespace EvteDex.Application
 
         public IMenuService MenuService => _menuService;
 
-        public ISlideService SlideService => _sideService;
+        public ISlideService SlideService => _slideService;
     }
 }

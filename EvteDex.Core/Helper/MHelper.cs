@@ -22,7 +22,7 @@ namespace EvteDex.Core.Helper
         /// <summary>
         /// Xoá ký tự đặc biệt: keeps letters, digits and "-".
         /// </summary>
-        public static string XoaKytudDatbiet(string str)
+        public static string XoaKyTuDacBiet(string str)
         {
             return Regex.Replace(str, @"[^\p{L}\p{Nd}-]", string.Empty);
         }

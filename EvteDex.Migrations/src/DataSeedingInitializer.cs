@@ -43,10 +43,10 @@ namespace EvteDex.Migrations
             // Blocks synchronously on the async call, inside an async method. The lookup is by
             // user name, so an existing account with this name is left unchanged, password
             // included.
-            var a0_user = userManager.FindByNameAsync("SAdmin").Result;
-            if (a0_user == null)
+            var sAdminUser = userManager.FindByNameAsync("SAdmin").Result;
+            if (sAdminUser == null)
             {
-                a0_user = new AppUser()
+                sAdminUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "SAdmin",
@@ -64,20 +64,20 @@ namespace EvteDex.Migrations
                 // password rules, or the email is already taken with unique emails required), no
                 // role is assigned and the account is simply not seeded. The error result is
                 // discarded.
-                if (userManager.CreateAsync(a0_user, "<ADMIN_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(sAdminUser, "<ADMIN_PASSWORD>").Result.Succeeded)
                 {
                     // Role assignment runs only after a successful create; a failure here is also
                     // discarded, which can leave the user without a role.
-                    userManager.AddToRoleAsync(a0_user, "SuperAdmin").Wait();
+                    userManager.AddToRoleAsync(sAdminUser, "SuperAdmin").Wait();
                 }
             }
 
             // This account uses the same email as SAdmin. If Identity is configured to require
             // unique emails, this create fails and the account is skipped.
-            var a1_user = userManager.FindByNameAsync("Admin").Result;
-            if (a1_user == null)
+            var adminUser = userManager.FindByNameAsync("Admin").Result;
+            if (adminUser == null)
             {
-                a1_user = new AppUser()
+                adminUser = new AppUser()
                 { 
                     Id = Guid.NewGuid(),
                     UserName = "Admin",
@@ -91,18 +91,18 @@ namespace EvteDex.Migrations
                     IsStaff = true,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(a1_user, "<ADMIN_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(adminUser, "<ADMIN_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(a1_user, "Admin").Wait();
+                    userManager.AddToRoleAsync(adminUser, "Admin").Wait();
                 }
             }
 
             // From here on the pattern repeats for each account: look up by user name, create only
             // when absent, then add the role only on success.
-            var a001_user = userManager.FindByNameAsync("tranvanan").Result;
-            if (a001_user == null)
+            var tranvananUser = userManager.FindByNameAsync("tranvanan").Result;
+            if (tranvananUser == null)
             {
-                a001_user = new AppUser()
+                tranvananUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "tranvanan",
@@ -116,17 +116,17 @@ namespace EvteDex.Migrations
                     IsStaff = false,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(a001_user, "<STAFF_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(tranvananUser, "<STAFF_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(a001_user, "Admin").Wait();
+                    userManager.AddToRoleAsync(tranvananUser, "Admin").Wait();
                 }
             }
             // IsAdmin is true but IsManager, IsLeader and IsStaff are false; the flags are stored
             // separately from the Identity role, which is Admin.
-            var a002_user = userManager.FindByNameAsync("qualymaylanh").Result;
-            if (a002_user == null)
+            var qualymaylanhUser = userManager.FindByNameAsync("qualymaylanh").Result;
+            if (qualymaylanhUser == null)
             {
-                a002_user = new AppUser()
+                qualymaylanhUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "qualymaylanh",
@@ -140,16 +140,16 @@ namespace EvteDex.Migrations
                     IsStaff = false,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(a002_user, "<DEVICE_MANAGER_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(qualymaylanhUser, "<DEVICE_MANAGER_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(a002_user, "Admin").Wait();
+                    userManager.AddToRoleAsync(qualymaylanhUser, "Admin").Wait();
                 }
             }
 
-            var a002_user2 = userManager.FindByNameAsync("lengocbinh").Result;
-            if (a002_user2 == null)
+            var lengocbinhUser = userManager.FindByNameAsync("lengocbinh").Result;
+            if (lengocbinhUser == null)
             {
-                a002_user2 = new AppUser()
+                lengocbinhUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "lengocbinh",
@@ -163,15 +163,15 @@ namespace EvteDex.Migrations
                     IsStaff = true,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(a002_user2, "<STAFF_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(lengocbinhUser, "<STAFF_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(a002_user2, "Admin").Wait();
+                    userManager.AddToRoleAsync(lengocbinhUser, "Admin").Wait();
                 }
             }
-            var a003_user = userManager.FindByNameAsync("tuyensinh").Result;
-            if (a003_user == null)
+            var tuyensinhUser = userManager.FindByNameAsync("tuyensinh").Result;
+            if (tuyensinhUser == null)
             {
-                a003_user = new AppUser()
+                tuyensinhUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "tuyensinh",
@@ -185,19 +185,19 @@ namespace EvteDex.Migrations
                     IsStaff = true,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(a003_user, "<STAFF_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(tuyensinhUser, "<STAFF_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(a003_user, "Admin").Wait();
+                    userManager.AddToRoleAsync(tuyensinhUser, "Admin").Wait();
                 }
             }
 
 
             // Non-admin accounts set only Status and DateCreated. The IsAdmin, IsManager, IsLeader
             // and IsStaff flags keep their default values.
-            var member_user = userManager.FindByNameAsync("Member").Result;
-            if (member_user == null)
+            var memberUser = userManager.FindByNameAsync("Member").Result;
+            if (memberUser == null)
             {
-                member_user = new AppUser()
+                memberUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "Member",
@@ -206,16 +206,16 @@ namespace EvteDex.Migrations
                     Status = (int)AppUser.AppUserStatus.Approved,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(member_user, "<MEMBER_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(memberUser, "<MEMBER_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(member_user, "Member").Wait();
+                    userManager.AddToRoleAsync(memberUser, "Member").Wait();
                 }
             }
 
-            var member_user1 = userManager.FindByNameAsync("hoangminhduc").Result;
-            if (member_user1 == null)
+            var hoangminhducUser = userManager.FindByNameAsync("hoangminhduc").Result;
+            if (hoangminhducUser == null)
             {
-                member_user1 = new AppUser()
+                hoangminhducUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "hoangminhduc",
@@ -224,9 +224,9 @@ namespace EvteDex.Migrations
                     Status = (int)AppUser.AppUserStatus.Approved,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(member_user1, "<USER_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(hoangminhducUser, "<USER_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(member_user1, "Member").Wait();
+                    userManager.AddToRoleAsync(hoangminhducUser, "Member").Wait();
                 }
             }
 
@@ -234,10 +234,10 @@ namespace EvteDex.Migrations
 
             // The user name matches the role name it is assigned; both lookups go through their
             // own managers, so there is no clash.
-            var member_user21 = userManager.FindByNameAsync("Saler").Result;
-            if (member_user21 == null)
+            var salerUser = userManager.FindByNameAsync("Saler").Result;
+            if (salerUser == null)
             {
-                member_user21 = new AppUser()
+                salerUser = new AppUser()
                 {
                     Id = Guid.NewGuid(),
                     UserName = "Saler",
@@ -246,9 +246,9 @@ namespace EvteDex.Migrations
                     Status = (int)AppUser.AppUserStatus.Approved,
                     DateCreated = DateTime.Now
                 };
-                if (userManager.CreateAsync(member_user21, "<MEMBER_PASSWORD>").Result.Succeeded)
+                if (userManager.CreateAsync(salerUser, "<MEMBER_PASSWORD>").Result.Succeeded)
                 {
-                    userManager.AddToRoleAsync(member_user21, "Saler").Wait();
+                    userManager.AddToRoleAsync(salerUser, "Saler").Wait();
                 }
             }
         }

@@ -25,7 +25,7 @@ public class ProductCategoryTests
         var categories = site.My().CategoryService;
         Assert.Equal((true, false, false), (await categories.CheckSubForCategory(parent.Id), await categories.CheckSubForCategory(child.Id), await categories.CheckSubForCategory(leaf.Id)));
         Assert.Equal((false, true, false), (await categories.CheckIsSubCategory(parent.Id), await categories.CheckIsSubCategory(child.Id), await categories.CheckIsSubCategory(leaf.Id)));
-        Assert.Equal((false, true), (await categories.CheckProducForCategory(parent.Id), await categories.CheckProducForCategory(child.Id)));
+        Assert.Equal((false, true), (await categories.CheckProductForCategory(parent.Id), await categories.CheckProductForCategory(child.Id)));
 
         await site.My().CategoryService.SetIsDelete(child.Id);
         Assert.Equal((-1, true), (site.My().CategoryService.GetById(child.Id).Status, site.My().CategoryService.GetById(child.Id).IsDeleted));

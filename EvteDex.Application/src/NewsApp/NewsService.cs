@@ -42,7 +42,7 @@ namespace EvteDex.Application.NewsApp
         {
             // Image comes from urlFile, not from a request field. DateCreated is taken from the
             // caller, while DateModified is set to the server's local time.
-            News _n = new News
+            var news = new News
             {
                 CategoryId = request.CategoryId,
                 Name = request.Name,
@@ -61,10 +61,10 @@ namespace EvteDex.Application.NewsApp
                 ViewCount = 0,
                 IsDeleted = false,
             };
-            _dbContext.News.Add(_n);
+            _dbContext.News.Add(news);
             _dbContext.SaveChanges();
 
-            return _n;
+            return news;
         }
 
         public async Task<News> Update(UpdateNewsRequest request, string urlFile)
@@ -136,7 +136,7 @@ namespace EvteDex.Application.NewsApp
             int totalRow = query.Count();
             if (!string.IsNullOrEmpty(request.SortOrder))
             {
-                request.SortOrder = MHelper.XoaKytudDatbiet(request.SortOrder);
+                request.SortOrder = MHelper.XoaKyTuDacBiet(request.SortOrder);
                 if (request.SortOrder == "DESC")
                 {
                     query = query.OrderByDescending(x => x.DateCreated);
@@ -201,10 +201,10 @@ namespace EvteDex.Application.NewsApp
         /// </summary>
         public async Task<int> SetIsDelete(int id)
         {
-            var _n = GetById(id);
-            if (_n == null) return 0;
-            _n.Status = -1;
-            _dbContext.News.Update(_n);
+            var news = GetById(id);
+            if (news == null) return 0;
+            news.Status = -1;
+            _dbContext.News.Update(news);
             return await _dbContext.SaveChangesAsync();
         }
 

@@ -34,7 +34,7 @@ namespace EvteDex.Application.NewsCategories
             // New categories are always top level: Level is 1, ParentId is 0 and Count starts at
             // 0, whatever the request carries. IdRole and IdUser are fixed for every category
             // created here.
-            NewsCategory _nlv1 = new NewsCategory
+            var category = new NewsCategory
             {
                 Name = request.Name,
                 Image = urlFile,
@@ -54,10 +54,10 @@ namespace EvteDex.Application.NewsCategories
                 IdRole = Guid.Parse("3e37c23f-2dcf-4e7b-a733-f56210fa3e5a"),
                 IdUser = Guid.Parse("7b6659ba-c385-4db2-bd0b-89c5b09ad9be"),
             };
-            _dbContext.NewsCategories.Add(_nlv1);
+            _dbContext.NewsCategories.Add(category);
             _dbContext.SaveChanges();
 
-            return _nlv1;
+            return category;
         }
 
         public async Task<int> Delete(int id)
@@ -144,7 +144,7 @@ namespace EvteDex.Application.NewsCategories
             {
                 // Ordering is applied only when the cleaned value is exactly "DESC" or "ASC"; any
                 // other value leaves the query unordered before Skip/Take.
-                request.SortOrder = MHelper.XoaKytudDatbiet(request.SortOrder);
+                request.SortOrder = MHelper.XoaKyTuDacBiet(request.SortOrder);
                 if (request.SortOrder == "DESC")
                 {
                     query = query.OrderByDescending(x => x.DateCreated);

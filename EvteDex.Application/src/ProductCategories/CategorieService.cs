@@ -41,7 +41,7 @@ namespace EvteDex.Application.ProductCategories
         /// <summary>
         /// True when any product still points at this category, whatever the product's own status.
         /// </summary>
-        public async Task<bool> CheckProducForCategory(int id)
+        public async Task<bool> CheckProductForCategory(int id)
         {
             return await _dbContext.Products.AnyAsync(x => x.CategoryId == id);
         }

@@ -9,7 +9,7 @@ namespace EvteDex.Application.ProductCategories
     public interface ICategorieService
     {
         Task<bool> CheckIsSubCategory(int id);
-        Task<bool> CheckProducForCategory(int id);
+        Task<bool> CheckProductForCategory(int id);
         Task<bool> CheckSubForCategory(int id);
         ProductCategory Create(CreateCategoriesRequest request, string urlFile);
         Task<int> Delete(int id);

@@ -104,10 +104,10 @@ namespace EvteDex.Application.Products
         /// </summary>
         public async Task<int> Delete(int id)
         {
-            var producItem = _dbContext.Products.Include(p => p.ProductImages).SingleOrDefault(p => p.Id == id);
-            if (producItem == null) return 0;
-            _dbContext.ProductImages.RemoveRange(producItem.ProductImages);
-            _dbContext.Products.Remove(producItem);
+            var productItem = _dbContext.Products.Include(p => p.ProductImages).SingleOrDefault(p => p.Id == id);
+            if (productItem == null) return 0;
+            _dbContext.ProductImages.RemoveRange(productItem.ProductImages);
+            _dbContext.Products.Remove(productItem);
             return _dbContext.SaveChanges();
         }
 
@@ -144,7 +144,7 @@ namespace EvteDex.Application.Products
                 // The sort key is passed through the helper before matching; only DATE-DESC,
                 // DATE-ASC, ASC and DESC change the order, and any other value leaves the query
                 // unordered.
-                request.SortOrder = MHelper.XoaKytudDatbiet(request.SortOrder);
+                request.SortOrder = MHelper.XoaKyTuDacBiet(request.SortOrder);
                 if (request.SortOrder == "DATE-DESC")
                 {
                     query = query.OrderByDescending(x => x.DateCreated);

@@ -35,16 +35,16 @@ namespace EvteDex.Application.SendMail
             using (var email = new MimeMessage())
             {
                 // Địa chỉ người gửi,đăng ký ở giao diện ADMIN->cấu hình hệ thống->email
-                var siteConfiigs = _dbContext.SiteConfigs.FirstOrDefault(x => x.Id == "EMAIL");
-                if (siteConfiigs == null) return false;
+                var siteConfig = _dbContext.SiteConfigs.FirstOrDefault(x => x.Id == "EMAIL");
+                if (siteConfig == null) return false;
                 // Máy chủ SMTP lấy từ cấu hình Smtp:Host, Smtp:Port
                 var smtpServer = _configuration["Smtp:Host"];
                 var smtpPort = _configuration.GetValue<int>("Smtp:Port");
 
-                var emailFrom = new MailboxAddress(siteConfiigs.Name, siteConfiigs.Value);
+                var emailFrom = new MailboxAddress(siteConfig.Name, siteConfig.Value);
                 email.From.Add(emailFrom);
 
-                var emailTo = new MailboxAddress(siteConfiigs.Value2, siteConfiigs.Value3);
+                var emailTo = new MailboxAddress(siteConfig.Value2, siteConfig.Value3);
                 email.To.Add(emailTo);
 
                 email.Subject = mailData.Title;
@@ -58,7 +58,7 @@ namespace EvteDex.Application.SendMail
                     using (var smtp = new MailKit.Net.Smtp.SmtpClient())
                     {
                         smtp.Connect(smtpServer, smtpPort, SecureSocketOptions.StartTls);
-                        smtp.Authenticate(siteConfiigs.Value, siteConfiigs.Value1);
+                        smtp.Authenticate(siteConfig.Value, siteConfig.Value1);
                         smtp.Send(email);
                         smtp.Disconnect(true);
                     }
