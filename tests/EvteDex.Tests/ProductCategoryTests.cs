@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using EvteDex.Application.ProductCategories.Dtos;
 using EvteDex.Application.ProductCategories.DTOs;
 
 namespace EvteDex.Tests;

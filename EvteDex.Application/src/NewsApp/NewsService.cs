@@ -52,7 +52,7 @@ namespace EvteDex.Application.NewsApp
                 CreatedBy = request.CreatedBy,
                 DateCreated = request.DateCreated,
                 DateModified = DateTime.Now,
-                SeoAlias = Core.Helper.MHelper.ConvertStringToUrl(request.Name),
+                SeoAlias = MHelper.ConvertStringToUrl(request.Name),
                 SeoDescription = request.Description,
                 SeoPageTitle = request.SeoPageTitle,
                 Status = request.Status,
@@ -84,7 +84,7 @@ namespace EvteDex.Application.NewsApp
             news.ModifiedBy = request.CreatedBy;
             news.DateCreated = request.DateCreated;
             news.DateModified = DateTime.Now;
-            news.SeoAlias = Core.Helper.MHelper.ConvertStringToUrl(request.Name);
+            news.SeoAlias = MHelper.ConvertStringToUrl(request.Name);
             news.SeoDescription = request.Description;
             news.SeoPageTitle = request.SeoPageTitle;
             news.Status = request.Status;

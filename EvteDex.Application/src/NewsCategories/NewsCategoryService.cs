@@ -45,7 +45,7 @@ namespace EvteDex.Application.NewsCategories
                 ParentId = 0,
                 Count = 0,
                 SortOrder = request.SortOrder,
-                SeoAlias = Core.Helper.MHelper.ConvertStringToUrl(request.Name),
+                SeoAlias = MHelper.ConvertStringToUrl(request.Name),
                 SeoDescription = request.Description,
                 SeoPageTitle = request.Name,
                 HomeFlag = request.HomeFlag,
@@ -118,7 +118,7 @@ namespace EvteDex.Application.NewsCategories
             }
             category.Description = request.Description;
             category.SortOrder = request.SortOrder;
-            category.SeoAlias = Core.Helper.MHelper.ConvertStringToUrl(request.Name);
+            category.SeoAlias = MHelper.ConvertStringToUrl(request.Name);
             category.SeoDescription = request.Description;
             category.SeoPageTitle = request.Name;
             category.HomeFlag = request.HomeFlag;

@@ -164,7 +164,7 @@ namespace EvteDex.Application.ProductCategories
             return lst;
         }
 
-        public async Task<EvteDex.Core.Helper.PagedResult<CategoryProductViewModel>> GetAllPaging(GetCategoriesProductRequest request, int page, int pageSize)
+        public async Task<PagedResult<CategoryProductViewModel>> GetAllPaging(GetCategoriesProductRequest request, int page, int pageSize)
         {
             var query = GetDataIQueryable();
             // Counts every category, with no filter, before paging.
@@ -173,7 +173,7 @@ namespace EvteDex.Application.ProductCategories
             query = query.OrderBy(x => x.SortOrder);
             query = query.Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking();
             var data = await query.ToListAsync();
-            var paginationSet = new EvteDex.Core.Helper.PagedResult<CategoryProductViewModel>()
+            var paginationSet = new PagedResult<CategoryProductViewModel>()
             {
                 Results = data,
                 CurrentPage = page,
@@ -184,7 +184,7 @@ namespace EvteDex.Application.ProductCategories
             return paginationSet;
         }
 
-        public async Task<EvteDex.Core.Helper.PagedResult<CategoryProductViewModel>> GetByPage(Application.ProductCategories.Dtos.GetCategoriesRequest request)
+        public async Task<PagedResult<CategoryProductViewModel>> GetByPage(GetCategoriesRequest request)
         {
             var query = GetDataIQueryable();
 
@@ -235,7 +235,7 @@ namespace EvteDex.Application.ProductCategories
             query = query.Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking();
             var data = await query.ToListAsync();
 
-            var paginationSet = new EvteDex.Core.Helper.PagedResult<CategoryProductViewModel>()
+            var paginationSet = new PagedResult<CategoryProductViewModel>()
             {
                 Results = data,
                 CurrentPage = page,

@@ -1,5 +1,4 @@
 using EvteDex.Application.ProductCategories.DTOs;
-using EvteDex.Application.ProductCategories.Dtos;
 using EvteDex.Core.Helper;
 using EvteDex.ViewModels.ProductCategories;
 using EvteDex.Migrations.Entities;

@@ -55,7 +55,7 @@ namespace EvteDex.Application.SendMail
 
                 try
                 {
-                    using (var smtp = new MailKit.Net.Smtp.SmtpClient())
+                    using (var smtp = new SmtpClient())
                     {
                         smtp.Connect(smtpServer, smtpPort, SecureSocketOptions.StartTls);
                         smtp.Authenticate(siteConfig.Value, siteConfig.Value1);

@@ -1,4 +1,3 @@
-using System.Collections.Immutable;
 using EvteDex.Application.SlideApp.Dtos;
 using EvteDex.Migrations;
 using EvteDex.Migrations.Entities;

@@ -77,7 +77,7 @@ namespace EvteDex.Application.UploadService
                             int newHeight = (int)(image.Height * 0.9);
                             image.Mutate(x => x.Resize(new ResizeOptions
                             {
-                                Size = new SixLabors.ImageSharp.Size(newWidth, newHeight),
+                                Size = new Size(newWidth, newHeight),
                                 Mode = ResizeMode.Max
                             }));
 
@@ -145,7 +145,7 @@ namespace EvteDex.Application.UploadService
                     await file.CopyToAsync(fileStream);
                     fileStream.Position = 0;
 
-                    using (SixLabors.ImageSharp.Image image = SixLabors.ImageSharp.Image.Load(fileStream))
+                    using (Image image = Image.Load(fileStream))
                     {
                         if (file.Length > 1048576 || image.Width > 2048) // 1MB = 1048576 bytes
                         {
@@ -156,7 +156,7 @@ namespace EvteDex.Application.UploadService
                                 int newHeight = (int)(image.Height * (2048.0 / image.Width));
                                 image.Mutate(x => x.Resize(new ResizeOptions
                                 {
-                                    Size = new SixLabors.ImageSharp.Size(newWidth, newHeight),
+                                    Size = new Size(newWidth, newHeight),
                                     Mode = ResizeMode.Max
                                 }));
                             }
@@ -227,7 +227,7 @@ namespace EvteDex.Application.UploadService
                 await request.File.CopyToAsync(fileStream);
                 fileStream.Position = 0;
 
-                using (var image = SixLabors.ImageSharp.Image.Load(fileStream))
+                using (var image = Image.Load(fileStream))
                 {
                     if (fileExtension == ".jpg" || fileExtension == ".jpeg"
                     || fileExtension == ".png" || fileExtension == ".webp")
@@ -258,7 +258,7 @@ namespace EvteDex.Application.UploadService
             };
         }
 
-        static void ReSize(MemoryStream fileStream, SixLabors.ImageSharp.Image image, int width , int height)
+        static void ReSize(MemoryStream fileStream, Image image, int width , int height)
         {
             int size = 1048576;
 
@@ -267,7 +267,7 @@ namespace EvteDex.Application.UploadService
             {
                 image.Mutate(x => x.Resize(new ResizeOptions
                 {
-                    Size = new SixLabors.ImageSharp.Size(width, height),
+                    Size = new Size(width, height),
                     Mode = ResizeMode.Max
                 }));
 

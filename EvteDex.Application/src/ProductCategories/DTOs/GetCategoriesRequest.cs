@@ -1,4 +1,4 @@
-namespace EvteDex.Application.ProductCategories.Dtos
+namespace EvteDex.Application.ProductCategories.DTOs
 {
     /// <summary>
     /// Filters and paging for GetByPage; only Keyword, ParentId, Page, PageSize and SortOrder are
