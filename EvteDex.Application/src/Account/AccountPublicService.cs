@@ -63,7 +63,6 @@ namespace EvteDex.Application.Account
                 user.Status = userRequest.Status;
                 _context.AppUsers.Update(user);
                 await _context.SaveChangesAsync();
-                var loadRoles = await _userManager.GetRolesAsync(user);
                 await RemoveRolesByUserAsync(user);
                 _userManager.AddToRoleAsync(user, roleName).Wait();
                 return user;
@@ -107,7 +106,6 @@ namespace EvteDex.Application.Account
             var userRolesViewModel = new List<UserRolesViewModel>();
             foreach (var user in listAll)
             {
-                var roles = await _userManager.GetRolesAsync(user);
                 var thisViewModel = new UserRolesViewModel();
                 thisViewModel.UserId = user.Id;
                 thisViewModel.Email = user.Email;
@@ -121,23 +119,20 @@ namespace EvteDex.Application.Account
 
         public async Task<List<AppUser>> GetAllManager()
         {
-            var listAll = await _context.AppUsers.Where(x => x.IsManager == true).ToListAsync();
-            return listAll;
+            return await _context.AppUsers.Where(x => x.IsManager == true).ToListAsync();
         }
 
         public async Task<List<AppRole>> GetAllRoles()
         {
-            var loadAll = await _context.AppRoles
+            return await _context.AppRoles
                 .Where(x => !x.Name.Contains("Admin"))
                 .OrderByDescending(x => x.CreatedDate).ToListAsync();
-            return loadAll;
         }
 
         public async Task<AppRole> GetRoleById(Guid idRole)
         {
-            var loadAll = await _context.AppRoles
+            return await _context.AppRoles
                 .FirstOrDefaultAsync(x => x.Id == idRole);
-            return loadAll;
         }
 
         public async Task<AppUser> GetUserById(Guid idUser)
@@ -153,8 +148,7 @@ namespace EvteDex.Application.Account
         public async Task<string> GetStringUserRoles(AppUser user)
         {
             var roles = await _userManager.GetRolesAsync(user);
-            var sRoles = string.Join(";", roles);
-            return sRoles;
+            return string.Join(";", roles);
         }
 
         public async Task<int> RemoveRolesByUserAsync(AppUser user)
@@ -177,8 +171,7 @@ namespace EvteDex.Application.Account
         public async Task<string> GetUserRoles(AppUser user)
         {
             var roles = await _userManager.GetRolesAsync(user);
-            var sRoles = string.Join(";", roles);
-            return sRoles;
+            return string.Join(";", roles);
         }
     }
 }

@@ -147,7 +147,6 @@ namespace EvteDex.Application.NewsApp
                 }
 
             }
-            //3. Paging
             int page = request.Page.GetValueOrDefault(1);
             // A null Page or PageSize falls back to 1 or 10; page 2 with size 10 skips 10 rows.
             int pageSize = request.PageSize.GetValueOrDefault(10);

@@ -155,7 +155,6 @@ namespace EvteDex.Application.NewsCategories
                 }
 
             }
-            //3. Paging
             int page = request.Page.GetValueOrDefault(1);
             // A null Page or PageSize falls back to 1 or 10. For example, page 3 with size 10
             // skips 20 rows and takes 10; a page of 0 or less gives a negative skip.

@@ -93,7 +93,6 @@ namespace EvteDex.Application.ProductCategories
             // HomeFlag always starts true on create, even when ShowOnHomepage is false; Update
             // later makes it follow ShowOnHomepage.
             o.HomeFlag = true;
-            o.SortOrder = request.SortOrder;
             o.IsDeleted = false;
             _dbContext.ProductCategories.Add(o);
             _dbContext.SaveChanges();
@@ -173,15 +172,13 @@ namespace EvteDex.Application.ProductCategories
             query = query.OrderBy(x => x.SortOrder);
             query = query.Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking();
             var data = await query.ToListAsync();
-            var paginationSet = new PagedResult<CategoryProductViewModel>()
+            return new PagedResult<CategoryProductViewModel>()
             {
                 Results = data,
                 CurrentPage = page,
                 RowCount = totalRow,
                 PageSize = pageSize
             };
-
-            return paginationSet;
         }
 
         public async Task<PagedResult<CategoryProductViewModel>> GetByPage(GetCategoriesRequest request)
@@ -235,15 +232,13 @@ namespace EvteDex.Application.ProductCategories
             query = query.Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking();
             var data = await query.ToListAsync();
 
-            var paginationSet = new PagedResult<CategoryProductViewModel>()
+            return new PagedResult<CategoryProductViewModel>()
             {
                 Results = data,
                 CurrentPage = page,
                 RowCount = totalRow,
                 PageSize = pageSize
             };
-
-            return paginationSet;
         }
 
         /// <summary>
@@ -260,7 +255,7 @@ namespace EvteDex.Application.ProductCategories
         {
             // Projects to the view model in the query, so only these columns are read and the
             // results aren't tracked.
-            var query = _dbContext.ProductCategories.Select(c => new CategoryProductViewModel()
+            return _dbContext.ProductCategories.Select(c => new CategoryProductViewModel()
             {
                 Id = c.Id,
                 Image = c.Image,
@@ -270,7 +265,6 @@ namespace EvteDex.Application.ProductCategories
                 ParentId = c.ParentId,
                 DateCreated = c.DateCreated
             });
-            return query;
         }
 
     }

@@ -116,13 +116,12 @@ namespace EvteDex.Application.Products
         /// </summary>
         public async Task<List<ProductViewModel>> GetByCategory(int idCategory, int top)
         {
-            List<ProductViewModel> result = await this.GetProductIQueryable()
+            return await this.GetProductIQueryable()
                .Where(p => p.Status == 1 && p.CategoryId == idCategory)
                .OrderByDescending(x => x.DateCreated)
                .Take(top)
                .AsNoTracking()
                .ToListAsync();
-            return result;
         }
 
         public async Task<PagedResult<ProductViewModel>> GetByPage(GetProductRequest request)
@@ -172,15 +171,13 @@ namespace EvteDex.Application.Products
             query = query.Skip((page - 1) * pageSize).Take(pageSize).AsNoTracking();
 
             var data = await query.ToListAsync();
-            PagedResult<ProductViewModel> pagedResult = new PagedResult<ProductViewModel>()
+            return new PagedResult<ProductViewModel>()
             {
                 Results = data,
                 CurrentPage = page,
                 RowCount = totalRow,
                 PageSize = pageSize,
             };
-
-            return pagedResult;
         }
 
         /// <summary>
@@ -228,7 +225,7 @@ namespace EvteDex.Application.Products
         private IQueryable<ProductViewModel> GetProductIQueryable()
         {
             // The inner join drops products whose category id matches no category row.
-            var result = (from p in _dbContext.Products
+            return (from p in _dbContext.Products
                           join c in _dbContext.ProductCategories
                           on p.CategoryId equals c.Id
                           select new ProductViewModel()
@@ -251,8 +248,6 @@ namespace EvteDex.Application.Products
                               SeoAlias = p.SeoAlias,
                               SeoPageTitle = p.SeoPageTitle,                            
                           });
-
-            return result;
         }
 
 
@@ -263,13 +258,12 @@ namespace EvteDex.Application.Products
         /// <returns></returns>
         public async Task<List<ProductViewModel>> GetTopProduct(int soSanpham)
         {
-            List<ProductViewModel> result = await this.GetProductIQueryable()
+            return await this.GetProductIQueryable()
                 .Where(p => p.Status == 1 )
                 .OrderByDescending(x => x.DateCreated)
                 .Take(soSanpham)
                 .AsNoTracking()
                 .ToListAsync();
-            return result;
         }
 
         /// <summary>

@@ -63,8 +63,7 @@ namespace EvteDex.Application.SlideApp
             // Lọc trạng thái trả slide đang hoạt động
             query = query.Where(x => x.Status == true);
             query = query.OrderBy(x => x.DisplayOrder);
-            var result = await query.ToListAsync();
-            return result;
+            return await query.ToListAsync();
         }
 
         public Slide GetById(int id)

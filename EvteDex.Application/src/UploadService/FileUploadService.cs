@@ -17,7 +17,6 @@ namespace EvteDex.Application.UploadService
             {
                 var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(file.FileName));
 
-                var fileName = string.Empty;
                 cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(file.FileName);
                 string folderPath = $"{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
                 uploadPath = $"{uploadPath}/{folderPath}";
@@ -27,7 +26,7 @@ namespace EvteDex.Application.UploadService
                     Directory.CreateDirectory(uploadPath);
                 }
 
-                fileName = Path.Combine(uploadPath, cleanFileName);
+                var fileName = Path.Combine(uploadPath, cleanFileName);
                 using (var stream = new FileStream(fileName, FileMode.Create))
                 {
                     await file.CopyToAsync(stream);
@@ -126,7 +125,6 @@ namespace EvteDex.Application.UploadService
         {           
             if (file != null)
             {
-                var fileExtension = Path.GetExtension(file.FileName);
                 var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(file.FileName));
                 cleanFileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss");
                 cleanFileName = cleanFileName + ".webp";
@@ -189,14 +187,7 @@ namespace EvteDex.Application.UploadService
                     }
                 }
 
-                return new FileDetailsViewModel()
-                {
-                    Name = Path.GetFileNameWithoutExtension(cleanFileName),
-                    FileExtension = ".webp",
-                    FilePath = $"/uploads/{folderPath}/{cleanFileName}",
-                    FileSize = file.Length,
-                    FileName = cleanFileName
-                }.FilePath;
+                return $"/uploads/{folderPath}/{cleanFileName}";
             }
             return null;
         }
@@ -208,8 +199,7 @@ namespace EvteDex.Application.UploadService
             var fileExtension = Path.GetExtension(request.File.FileName);
             var cleanFileName = Core.Helper.MHelper.RemoveSpecialCharactersAndVietnamese(Path.GetFileNameWithoutExtension(request.File.FileName));
 
-            var fileName = string.Empty;
-            fileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss");
+            var fileName = cleanFileName + DateTime.Now.ToString("yyyyMMddHHmmss");
             cleanFileName = fileName + fileExtension;
             var folderPath = $"{DateTime.Today.Year}/{DateTime.Today.Month}/{DateTime.Now.Day}";
 
