@@ -36,7 +36,7 @@ namespace EvteDex.Application.Account
                 DateCreated = DateTime.Now,
                 DateModified = DateTime.Now,
                 DateLastActivity = DateTime.Now,
-                Status = 1,
+                Status = (int)AppUser.AppUserStatus.Approved,
                 IsAdmin = false,
                 IsLeader = false,
                 IsManager = false,
